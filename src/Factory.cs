@@ -1,0 +1,14 @@
+namespace ImageManager
+{
+    /// <summary>
+    /// Creates the image managers
+    /// </summary>
+    public class Factory : IFactory
+    {
+        /// <inheritdoc />
+        public IImagePersister CreateImagePersister()
+        {
+            return new ImagePersister();
+        }
+    }
+}
